@@ -1,0 +1,1 @@
+public class Central_Africa : Region_Timer { }

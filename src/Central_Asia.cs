@@ -1,0 +1,1 @@
+public class Central_Asia : Region_Timer { }

@@ -1,0 +1,1 @@
+public class Central_Europe : Region_Timer { }

@@ -1,0 +1,1 @@
+public class East_Africa : Region_Timer { }

@@ -1,0 +1,1 @@
+public class East_Asia : Region_Timer { }

@@ -1,0 +1,1 @@
+public class East_Europe : Region_Timer { }

@@ -1,0 +1,1 @@
+public class NorthAmerica : Region_Timer { }

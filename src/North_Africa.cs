@@ -1,0 +1,1 @@
+public class North_Africa : Region_Timer { }

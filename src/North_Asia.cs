@@ -1,0 +1,1 @@
+public class North_Asia : Region_Timer { }

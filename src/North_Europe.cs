@@ -1,0 +1,1 @@
+public class North_Europe : Region_Timer { }

@@ -1,0 +1,1 @@
+public class Oceania_Australia : Region_Timer { }

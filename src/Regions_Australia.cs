@@ -1,0 +1,1 @@
+public class Regions_Australia : Region_Timer { }

@@ -1,0 +1,1 @@
+public class South_Africa : Region_Timer { }

@@ -1,0 +1,1 @@
+public class South_America : Region_Timer { }

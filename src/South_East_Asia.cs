@@ -1,0 +1,1 @@
+public class South_East_Asia : Region_Timer { }

@@ -1,0 +1,1 @@
+public class South_Europe : Region_Timer { }

@@ -1,0 +1,1 @@
+public class West_Africa : Region_Timer { }

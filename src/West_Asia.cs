@@ -1,0 +1,1 @@
+public class West_Asia : Region_Timer { }

@@ -1,0 +1,1 @@
+public class West_Europe : Region_Timer { }
