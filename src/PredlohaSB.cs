@@ -46,7 +46,7 @@ public class PredlohaSB : MonoBehaviour
 			sstar[7].SetActive(false);
 			sstar[8].SetActive(false);
 			sstar[9].SetActive(false);
-			manager.GetComponent<South_America>().noStar = false;
+			manager.GetComponent<Central_Europe>().noStar = false;
 		}
 		//обновляем счет для переменных
 		currentScore = manager.GetComponent<Central_Europe>().time;

@@ -35,7 +35,7 @@ public class ScoreBoard_Buttons : MonoBehaviour
             if (ScoreBoardsAr[i].activeInHierarchy)
             {
                 GameLevels[i].SetActive(false);
-                GameLevels[i+1].SetActive(false);
+                GameLevels[i+1].SetActive(true);
             }
         }
     }
