@@ -110,6 +110,18 @@ static class Program
             Console.WriteLine("  achievement popup: " + (stars.New_Achievement.activeSelf ? "shown" : "hidden"));
         }
 
+        var clock = ui.NorthAfrica.GetComponent<North_Africa>();
+        void PlayNorthAfrica(string step, float seconds)
+        {
+            ui.northAfrica();
+            Frames(seconds);
+            // The level's play would end the run here.
+            clock.stopTime = true;
+            Frames(0.1f);
+            Show(step + ", ran " + clock.time.ToString("f2") + " s");
+            ShowScores();
+        }
+
         Frames(0.5f);
         Show("Start");
         ui.Conutries();
@@ -119,25 +131,14 @@ static class Program
         Frames(0.3f);
         Show("Pressed Africa");
 
-        ui.northAfrica();
-        Frames(12.5f);
-        // The level's play would end the run here.
-        ui.NorthAfrica.GetComponent<North_Africa>().stopTime = true;
-        Frames(0.1f);
-        Show("Pressed North Africa, ran " + ui.NorthAfrica.GetComponent<North_Africa>().time.ToString("f2") + " s");
-        ShowScores();
+        PlayNorthAfrica("Pressed North Africa", 12.5f);
 
         ui.BackToMenuAfrica();
         Frames(3.5f);
         Show("Pressed Back");
         ShowScores();
 
-        ui.northAfrica();
-        Frames(8.3f);
-        ui.NorthAfrica.GetComponent<North_Africa>().stopTime = true;
-        Frames(0.1f);
-        Show("Pressed North Africa again, ran " + ui.NorthAfrica.GetComponent<North_Africa>().time.ToString("f2") + " s");
-        ShowScores();
+        PlayNorthAfrica("Pressed North Africa again", 8.3f);
 
         ui.QuitApp();
         Frames(0.1f);
