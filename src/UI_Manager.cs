@@ -111,8 +111,8 @@ public class UI_Manager : MonoBehaviour
     IEnumerator TTAO_America()
     {
         yield return new WaitForSeconds(0.19f);
-        this.NorthAmerica.SetActive(false);
-        this.CentralAmerica.SetActive(false);
+        NorthAmerica.SetActive(false);
+        CentralAmerica.SetActive(false);
         SouthAmerica.SetActive(false);
     }
 
@@ -372,7 +372,7 @@ public class UI_Manager : MonoBehaviour
     {
         yield return new WaitForSeconds(0.2f);
         AmericalevelMenu.SetActive(false);
-        this.NorthAmerica.SetActive(true);
+        NorthAmerica.SetActive(true);
     }
 
     public void centralAmerica()
@@ -383,7 +383,7 @@ public class UI_Manager : MonoBehaviour
     {
         yield return new WaitForSeconds(0.2f);
         AmericalevelMenu.SetActive(false);
-        this.CentralAmerica.SetActive(true);
+        CentralAmerica.SetActive(true);
     }
 
     public void southAmerica()
@@ -569,8 +569,8 @@ public class UI_Manager : MonoBehaviour
     {
         yield return new WaitForSeconds(0.2f);
         AmericalevelMenu.SetActive(true);
-        this.NorthAmerica.SetActive(false);
-        this.CentralAmerica.SetActive(false);
+        NorthAmerica.SetActive(false);
+        CentralAmerica.SetActive(false);
         SouthAmerica.SetActive(false);
     }
 
