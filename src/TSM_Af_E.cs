@@ -79,7 +79,7 @@ public class TSM_Af_E : MonoBehaviour
         if (isStoped)
         {
             // New fastest time.
-            if ((currentScore < PlayerPrefs.GetFloat(save1)))
+            if (currentScore < PlayerPrefs.GetFloat(save1))
             {
                 // Copies run from the bottom up so each slot is read before it is overwritten.
                 // Running them top-down would copy one value into every slot. Example: times 10,
@@ -98,10 +98,10 @@ public class TSM_Af_E : MonoBehaviour
                 // manager raises noStar.
                 sstar[0].SetActive(true);
             }
-            else if ((currentScore > PlayerPrefs.GetFloat(save1)))
+            else if (currentScore > PlayerPrefs.GetFloat(save1))
             {
                 // This branch is reached only when the time is strictly slower than slot 1.
-                if ((currentScore < PlayerPrefs.GetFloat(save2)))
+                if (currentScore < PlayerPrefs.GetFloat(save2))
                 {
                     PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                     PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
@@ -114,9 +114,9 @@ public class TSM_Af_E : MonoBehaviour
                     PlayerPrefs.SetFloat(save2, currentScore);
                     sstar[1].SetActive(true);
                 }
-                else if ((currentScore > PlayerPrefs.GetFloat(save2)))
+                else if (currentScore > PlayerPrefs.GetFloat(save2))
                 {
-                    if ((currentScore < PlayerPrefs.GetFloat(save3)))
+                    if (currentScore < PlayerPrefs.GetFloat(save3))
                     {
                         PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                         PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
@@ -128,9 +128,9 @@ public class TSM_Af_E : MonoBehaviour
                         PlayerPrefs.SetFloat(save3, currentScore);
                         sstar[2].SetActive(true);
                     }
-                    else if ((currentScore > PlayerPrefs.GetFloat(save3)))
+                    else if (currentScore > PlayerPrefs.GetFloat(save3))
                     {
-                        if ((currentScore < PlayerPrefs.GetFloat(save4)))
+                        if (currentScore < PlayerPrefs.GetFloat(save4))
                         {
                             PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                             PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
@@ -141,9 +141,9 @@ public class TSM_Af_E : MonoBehaviour
                             PlayerPrefs.SetFloat(save4, currentScore);
                             sstar[3].SetActive(true);
                         }
-                        else if ((currentScore > PlayerPrefs.GetFloat(save4)))
+                        else if (currentScore > PlayerPrefs.GetFloat(save4))
                         {
-                            if ((currentScore < PlayerPrefs.GetFloat(save5)))
+                            if (currentScore < PlayerPrefs.GetFloat(save5))
                             {
                                 PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                                 PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
@@ -153,9 +153,9 @@ public class TSM_Af_E : MonoBehaviour
                                 PlayerPrefs.SetFloat(save5, currentScore);
                                 sstar[4].SetActive(true);
                             }
-                            else if ((currentScore > PlayerPrefs.GetFloat(save5)))
+                            else if (currentScore > PlayerPrefs.GetFloat(save5))
                             {
-                                if ((currentScore < PlayerPrefs.GetFloat(save6)))
+                                if (currentScore < PlayerPrefs.GetFloat(save6))
                                 {
                                     PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                                     PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
@@ -164,9 +164,9 @@ public class TSM_Af_E : MonoBehaviour
                                     PlayerPrefs.SetFloat(save6, currentScore);
                                     sstar[5].SetActive(true);
                                 }
-                                else if ((currentScore > PlayerPrefs.GetFloat(save6)))
+                                else if (currentScore > PlayerPrefs.GetFloat(save6))
                                 {
-                                    if ((currentScore < PlayerPrefs.GetFloat(save7)))
+                                    if (currentScore < PlayerPrefs.GetFloat(save7))
                                     {
                                         PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                                         PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
@@ -174,18 +174,18 @@ public class TSM_Af_E : MonoBehaviour
                                         PlayerPrefs.SetFloat(save7, currentScore);
                                         sstar[6].SetActive(true);
                                     }
-                                    else if ((currentScore > PlayerPrefs.GetFloat(save7)))
+                                    else if (currentScore > PlayerPrefs.GetFloat(save7))
                                     {
-                                        if ((currentScore < PlayerPrefs.GetFloat(save8)))
+                                        if (currentScore < PlayerPrefs.GetFloat(save8))
                                         {
                                             PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                                             PlayerPrefs.SetFloat(save9, PlayerPrefs.GetFloat(save8));
                                             PlayerPrefs.SetFloat(save8, currentScore);
                                             sstar[7].SetActive(true);
                                         }
-                                        else if ((currentScore > PlayerPrefs.GetFloat(save8)))
+                                        else if (currentScore > PlayerPrefs.GetFloat(save8))
                                         {
-                                            if ((currentScore < PlayerPrefs.GetFloat(save9)))
+                                            if (currentScore < PlayerPrefs.GetFloat(save9))
                                             {
                                                 PlayerPrefs.SetFloat(save10, PlayerPrefs.GetFloat(save9));
                                                 PlayerPrefs.SetFloat(save9, currentScore);
