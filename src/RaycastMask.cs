@@ -23,7 +23,7 @@ public class RaycastMask : MonoBehaviour, ICanvasRaycastFilter
 
         var rt = (RectTransform)transform;
         Vector2 localPoint;
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(transform as RectTransform, sp, eventCamera, out localPoint);
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(rt, sp, eventCamera, out localPoint);
         // Shifts from pivot-relative to bottom-left-relative. Example: width 200, pivot 0.5, local
         // x -100 gives p.x 0.
         var p = new Vector2(localPoint.x + rt.pivot.x * rt.rect.width, localPoint.y + rt.pivot.y * rt.rect.height);
